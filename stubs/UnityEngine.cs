@@ -90,13 +90,14 @@ namespace UnityEngine {
 		public static float deltaTime;
 
 		/// <summary>
-		/// Runs frames, calling each script's Update.
+		/// Runs frames, calling Update on active objects.
 		/// </summary>
 		public static void runFrames (int frames, float deltaTime = 1f / 60f) {
 			Time.deltaTime = deltaTime;
 			for (int f = 0; f < frames; f++)
 				foreach (var c in GameObject.components)
-					c.GetType ().GetMethod ("Update", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke (c, null);
+					if (c.gameObject.activeSelf)
+						c.GetType ().GetMethod ("Update", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke (c, null);
 		}
 	}
 }
