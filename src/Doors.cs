@@ -95,7 +95,7 @@ public class Doors : SpawnedObject {
 	/// <summary>
 	/// Opening vault doors.
 	/// </summary>
-	protected void handleOpeninig () {
+	protected void handleOpening () {
 		if (opened && openTime < 1f) {
 			openTime += Time.deltaTime * rotSpeed;
 			innerDoors.localRotation = Quaternion.Slerp (startRot, destRot, openTime);
@@ -119,7 +119,7 @@ public class Doors : SpawnedObject {
 	}
 
 	void Update () {
-		handleOpeninig ();
+		handleOpening ();
 		handleMoving ();
 		if (hiding) {
 			hideTime += Time.deltaTime * hideSpeed;
